@@ -9,11 +9,11 @@ public class RandomMove : MonoBehaviour {
 	void Start(){
 		// Forward/Backward wander along x, Left/Right along z; x=20 gives a range of -80 to 120.
 		if (direction == Direction.Forward || direction == Direction.Backward){
-			MinPos = transform.localPosition.x - 100;
-			MaxPos = transform.localPosition.x + 100;
+			MinPos = transform.position.x - 100;
+			MaxPos = transform.position.x + 100;
 		}else if (direction == Direction.Left || direction == Direction.Right){
-			MinPos = transform.localPosition.z - 100;
-			MaxPos = transform.localPosition.z + 100;
+			MinPos = transform.position.z - 100;
+			MaxPos = transform.position.z + 100;
 		}
 		Target = transform.position;
 		// Called by name every 5 s from now, so renaming RandomPosition stops the wandering.

@@ -33,7 +33,6 @@ public class GameObject {
 	public GameObject() => Scene.objects.Add(this);
 	public GameObject transform => this;
 	public GameObject gameObject => this;
-	public Vector3 localPosition => position;
 	public static void Destroy(GameObject obj, float t = 0) => obj.destroyAt = Time.time + t;
 	public static GameObject Instantiate(GameObject original, Vector3 position, Quaternion rotation) => new() { name = original.name + "(Clone)", position = position };
 	public void SendMessage(string methodName, object value = null) {
