@@ -50,7 +50,7 @@ public class BulletCS : MonoBehaviour {
 
         if(Explosion!= null)
         {
-            var expl = Instantiate(Explosion, transform.position, Quaternion.identity) as GameObject;
+            var expl = Instantiate(Explosion, transform.position, Quaternion.identity);
             Destroy(gameObject);
             // The explosion outlives the bullet and is removed three seconds later.
             Destroy(expl, 3f);
